@@ -24,10 +24,10 @@ public class MyMainMenu : MonoBehaviour
         LoadLevel(SceneManager.GetActiveScene().buildIndex + 1);
     }
 
-    void LoadLevel(int a)
+    void LoadLevel(int sceneIndex)
     {
         loadingBG.SetActive(true);
-        StartCoroutine(LoadLevelWithProgress(a));
+        StartCoroutine(LoadLevelWithProgress(sceneIndex));
     }
 
     public void More()
@@ -41,9 +41,9 @@ public class MyMainMenu : MonoBehaviour
         Application.OpenURL("http://play.google.com/store/apps/details?id=" + Application.bundleIdentifier);
     }
 
-    public void PromotionUrl(string s)
+    public void PromotionUrl(string appId)
     {
-        Application.OpenURL("http://play.google.com/store/apps/details?id=" + s);
+        Application.OpenURL("http://play.google.com/store/apps/details?id=" + appId);
     }
 
     public void ExitButton()
@@ -51,9 +51,9 @@ public class MyMainMenu : MonoBehaviour
         Application.Quit();
     }
 
-    IEnumerator LoadLevelWithProgress(int a)
+    IEnumerator LoadLevelWithProgress(int sceneIndex)
     {
-        ao = SceneManager.LoadSceneAsync(a);
+        ao = SceneManager.LoadSceneAsync(sceneIndex);
         while (!ao.isDone)
         {
             loadingRadial.fillAmount = ao.progress;
