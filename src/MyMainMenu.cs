@@ -14,8 +14,7 @@ public class MyMainMenu : MonoBehaviour
     void Start()
     {
         GameObject.FindGameObjectWithTag("AdsManager").GetComponent<AdsManager>().ShowBanner();
-        // -1 keeps the screen from dimming while the menu is open.
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
     }
 
     public void Play()

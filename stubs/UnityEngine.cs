@@ -93,6 +93,7 @@ public static class SceneManager
 
 public static class Time { public const float deltaTime = 0.5f; }
 public static class Screen { public static int sleepTimeout; }
+public static class SleepTimeout { public const int NeverSleep = -1; }
 public static class PlayerPrefs { public static int GetInt(string key) => int.TryParse(Environment.GetEnvironmentVariable(key), out var n) ? n : 0; }
 
 public static class Application
